@@ -1,0 +1,596 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Microsoft.UI;
+using Microsoft.UI.Input;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Controls.Primitives;
+using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml.Media;
+using Windows.ApplicationModel.DataTransfer;
+using Windows.System;
+using Windows.UI.Core;
+
+namespace SolroTo
+{
+    public sealed partial class MainWindow : Window
+    {
+        #region Software list column toggles
+
+        /// <summary>
+        /// Shows or hides a software list column, its header text and its search box.
+        /// </summary>
+        private void ColumnVisibility_Changed(object sender, RoutedEventArgs e)
+        {
+            if (sender is not CheckBox box || box.Content is not string label)
+                return;
+
+            bool visible = box.IsChecked ?? false;
+            Visibility vis = visible ? Visibility.Visible : Visibility.Collapsed;
+
+            switch (label)
+            {
+                case "App Name":
+                    HdrCol0.Width = new GridLength(visible ? 180 : 0);
+                    HdrText0.Visibility = vis;
+                    SearchName.Visibility = vis;
+                    foreach (SoftwareItem item in filteredSoftware) item.NameVis = vis;
+                    break;
+                case "Version":
+                    HdrCol1.Width = new GridLength(visible ? 100 : 0);
+                    HdrText1.Visibility = vis;
+                    SearchVersion.Visibility = vis;
+                    foreach (SoftwareItem item in filteredSoftware) item.VersionVis = vis;
+                    break;
+                case "Manufacturer":
+                    HdrCol2.Width = new GridLength(visible ? 150 : 0);
+                    HdrText2.Visibility = vis;
+                    SearchManufacturer.Visibility = vis;
+                    foreach (SoftwareItem item in filteredSoftware) item.ManVis = vis;
+                    break;
+                case "Compatibility":
+                    HdrCol3.Width = new GridLength(visible ? 100 : 0);
+                    HdrText3.Visibility = vis;
+                    SearchCompatibility.Visibility = vis;
+                    foreach (SoftwareItem item in filteredSoftware) item.CompVis = vis;
+                    break;
+                case "Installed Location":
+                    HdrCol7.Width = new GridLength(visible ? 200 : 0);
+                    HdrText7.Visibility = vis;
+                    SearchLocation.Visibility = vis;
+                    foreach (SoftwareItem item in filteredSoftware) item.LocVis = vis;
+                    break;
+                case "Source":
+                    HdrCol8.Width = new GridLength(visible ? 130 : 0);
+                    HdrText8.Visibility = vis;
+                    SearchSource.Visibility = vis;
+                    foreach (SoftwareItem item in filteredSoftware) item.SrcVis = vis;
+                    break;
+                case "Installed On":
+                    HdrCol9.Width = new GridLength(visible ? 100 : 0);
+                    HdrText9.Visibility = vis;
+                    SearchInstalledOn.Visibility = vis;
+                    foreach (SoftwareItem item in filteredSoftware) item.InstVis = vis;
+                    break;
+                case "Uninstall String":
+                    HdrCol10.Width = new GridLength(visible ? 250 : 0);
+                    HdrText10.Visibility = vis;
+                    SearchUninstall.Visibility = vis;
+                    foreach (SoftwareItem item in filteredSoftware) item.UninstVis = vis;
+                    break;
+                case "Status":
+                    HdrCol11.Width = new GridLength(visible ? 100 : 0);
+                    HdrText11.Visibility = vis;
+                    SearchStatus.Visibility = vis;
+                    foreach (SoftwareItem item in filteredSoftware) item.StatVis = vis;
+                    break;
+            }
+
+            // Rebind so the row templates pick up the new column visibility.
+            if (SoftwareListView != null)
+            {
+                var source = SoftwareListView.ItemsSource;
+                SoftwareListView.ItemsSource = null;
+                SoftwareListView.ItemsSource = source;
+            }
+        }
+
+        #endregion
+
+        #region Task list
+
+        /// <summary>
+        /// Shows or hides a process list column, its header text and its filter box.
+        /// </summary>
+        private void TaskColumnVisibility_Changed(object sender, RoutedEventArgs e)
+        {
+            if (sender is not CheckBox box || box.Content is not string label)
+                return;
+
+            bool visible = box.IsChecked ?? false;
+            Visibility vis = visible ? Visibility.Visible : Visibility.Collapsed;
+
+            switch (label)
+            {
+                case "Process Name":
+                    TC_Name.Width = new GridLength(visible ? 250 : 0);
+                    TH_Name.Visibility = vis;
+                    FilterTaskName.Visibility = vis;
+                    foreach (TaskItem task in allTasks) task.NameVis = vis;
+                    break;
+                case "Process ID":
+                    TC_PID.Width = new GridLength(visible ? 100 : 0);
+                    TH_PID.Visibility = vis;
+                    FilterTaskPID.Visibility = vis;
+                    foreach (TaskItem task in allTasks) task.PIDVis = vis;
+                    break;
+                case "User Name":
+                    TC_User.Width = new GridLength(visible ? 150 : 0);
+                    TH_User.Visibility = vis;
+                    FilterTaskUser.Visibility = vis;
+                    foreach (TaskItem task in allTasks) task.UserVis = vis;
+                    break;
+                case "CPU":
+                    TC_CPU.Width = new GridLength(visible ? 100 : 0);
+                    TH_CPU.Visibility = vis;
+                    FilterTaskCPU.Visibility = vis;
+                    foreach (TaskItem task in allTasks) task.CPUVis = vis;
+                    break;
+                case "Memory":
+                    TC_Mem.Width = new GridLength(visible ? 100 : 0);
+                    TH_Mem.Visibility = vis;
+                    FilterTaskMemory.Visibility = vis;
+                    foreach (TaskItem task in allTasks) task.MemVis = vis;
+                    break;
+                case "Disk":
+                    TC_Disk.Width = new GridLength(visible ? 100 : 0);
+                    TH_Disk.Visibility = vis;
+                    FilterTaskDisk.Visibility = vis;
+                    foreach (TaskItem task in allTasks) task.DiskVis = vis;
+                    break;
+                case "Network":
+                    TC_Net.Width = new GridLength(visible ? 100 : 0);
+                    TH_Net.Visibility = vis;
+                    FilterTaskNetwork.Visibility = vis;
+                    foreach (TaskItem task in allTasks) task.NetVis = vis;
+                    break;
+            }
+
+            if (TasksListView != null)
+            {
+                var source = TasksListView.ItemsSource;
+                TasksListView.ItemsSource = null;
+                TasksListView.ItemsSource = source;
+            }
+        }
+
+        /// <summary>Keeps the select-all box in sync with the row check boxes.</summary>
+        private void TaskRowCheck_Click(object sender, RoutedEventArgs e)
+        {
+            bool allSelected = allTasks.Count > 0 && allTasks.All(t => t.IsSelected);
+            TaskSelectAllCheck.IsChecked = allSelected;
+        }
+
+        private void TaskSelectAll_Click(object sender, RoutedEventArgs e)
+        {
+            bool select = TaskSelectAllCheck.IsChecked ?? false;
+            foreach (TaskItem task in allTasks)
+                task.IsSelected = select;
+
+            TasksListView.ItemsSource = null;
+            TasksListView.ItemsSource = allTasks;
+        }
+
+        private void TaskFilter_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            string nameFilter = FilterTaskName.Text.ToLower();
+            string pidFilter = FilterTaskPID.Text.ToLower();
+            string userFilter = FilterTaskUser.Text.ToLower();
+            string cpuFilter = FilterTaskCPU.Text.ToLower();
+            string memFilter = FilterTaskMemory.Text.ToLower();
+            string diskFilter = FilterTaskDisk.Text.ToLower();
+            string netFilter = FilterTaskNetwork.Text.ToLower();
+
+            isTaskSearchActive = !string.IsNullOrEmpty(nameFilter) || !string.IsNullOrEmpty(pidFilter)
+                || !string.IsNullOrEmpty(userFilter) || !string.IsNullOrEmpty(cpuFilter)
+                || !string.IsNullOrEmpty(memFilter) || !string.IsNullOrEmpty(diskFilter)
+                || !string.IsNullOrEmpty(netFilter);
+
+            if (!isTaskSearchActive)
+            {
+                filteredTaskResults.Clear();
+                currentTaskPage = 1;
+                UpdateTaskPagination();
+                TotalProcessCountText.Text = $"Total process: {allFetchedTasks.Count}";
+                return;
+            }
+
+            static bool Matches(string value, string filter) =>
+                string.IsNullOrEmpty(filter) || value.ToLower().Contains(filter);
+
+            filteredTaskResults = allFetchedTasks.Where(t =>
+                Matches(t.ProcessName, nameFilter) &&
+                Matches(t.PID, pidFilter) &&
+                Matches(t.UserName, userFilter) &&
+                Matches(t.CPU, cpuFilter) &&
+                Matches(t.MemUsage, memFilter) &&
+                Matches(t.Disk, diskFilter) &&
+                Matches(t.Network, netFilter)).ToList();
+
+            currentTaskPage = 1;
+            UpdateTaskPagination();
+            TotalProcessCountText.Text = $"Total process: {filteredTaskResults.Count}";
+        }
+
+        #endregion
+
+        #region Remote terminal
+
+        private void CommandInput_PreviewKeyDown(object sender, KeyRoutedEventArgs e)
+        {
+            if (!isConnected)
+                return;
+
+            bool ctrlDown = InputKeyboardSource.GetKeyStateForCurrentThread(VirtualKey.Control)
+                .HasFlag(CoreVirtualKeyStates.Down);
+
+            if (ctrlDown && e.Key == VirtualKey.C)
+            {
+                // With a selection, let the text box copy it; otherwise send Ctrl+C to the remote side.
+                if (CommandInputBox.SelectionLength > 0)
+                    return;
+                e.Handled = true;
+                SendCtrlCAsync();
+                return;
+            }
+
+            if (ctrlDown && e.Key == VirtualKey.V)
+                return;
+
+            switch (e.Key)
+            {
+                case VirtualKey.Up:
+                    e.Handled = true;
+                    if (commandHistory.Count == 0)
+                        return;
+                    if (historyIndex == -1)
+                    {
+                        currentInput = CommandInputBox.Text;
+                        historyIndex = commandHistory.Count - 1;
+                    }
+                    else if (historyIndex > 0)
+                    {
+                        historyIndex--;
+                    }
+                    CommandInputBox.Text = commandHistory[historyIndex];
+                    CommandInputBox.SelectionStart = CommandInputBox.Text.Length;
+                    break;
+
+                case VirtualKey.Down:
+                    e.Handled = true;
+                    if (historyIndex == -1)
+                        return;
+                    if (historyIndex < commandHistory.Count - 1)
+                    {
+                        historyIndex++;
+                        CommandInputBox.Text = commandHistory[historyIndex];
+                    }
+                    else
+                    {
+                        historyIndex = -1;
+                        CommandInputBox.Text = currentInput;
+                    }
+                    CommandInputBox.SelectionStart = CommandInputBox.Text.Length;
+                    break;
+
+                case VirtualKey.Tab:
+                    e.Handled = true;
+                    break;
+
+                case VirtualKey.Escape:
+                    e.Handled = true;
+                    CommandInputBox.Text = "";
+                    historyIndex = -1;
+                    currentInput = "";
+                    break;
+
+                case VirtualKey.Enter:
+                    e.Handled = true;
+                    ExecuteCommandFromInput();
+                    break;
+            }
+        }
+
+        private void ExecuteCommandFromInput()
+        {
+            string command = CommandInputBox.Text.Trim();
+            if (!string.IsNullOrEmpty(command)
+                && (commandHistory.Count == 0 || commandHistory[commandHistory.Count - 1] != command))
+            {
+                commandHistory.Add(command);
+            }
+            historyIndex = -1;
+            currentInput = "";
+
+            if (command.Equals("cls", StringComparison.OrdinalIgnoreCase)
+                || command.Equals("clear", StringComparison.OrdinalIgnoreCase))
+            {
+                TerminalBox.Text = "";
+                lastProtectedIndex = 0;
+                lock (bufferLock)
+                {
+                    outputBuffer.Clear();
+                }
+                if (paexecProcess != null)
+                    cmdInput?.WriteLine("");
+                CommandInputBox.Text = "";
+                return;
+            }
+
+            TerminalBox.Text += command + "\r\n";
+            lastProtectedIndex = TerminalBox.Text.Length;
+            TerminalBox.Select(TerminalBox.Text.Length, 0);
+            if (paexecProcess != null)
+                cmdInput?.WriteLine(command);
+            CommandInputBox.Text = "";
+        }
+
+        /// <summary>
+        /// Fills the template command flyout, grouped by category and optionally filtered.
+        /// </summary>
+        private void PopulateTemplateCommands(string filter = "")
+        {
+            if (TemplateCommandList == null)
+                return;
+
+            TemplateCommandList.Children.Clear();
+
+            var commands = allTemplateCommands.AsEnumerable();
+            if (!string.IsNullOrWhiteSpace(filter))
+            {
+                commands = commands.Where(c =>
+                    c.DisplayName.IndexOf(filter, StringComparison.OrdinalIgnoreCase) >= 0
+                    || c.Command.IndexOf(filter, StringComparison.OrdinalIgnoreCase) >= 0);
+            }
+
+            foreach (var group in commands.GroupBy(c => c.Category))
+            {
+                TemplateCommandList.Children.Add(new TextBlock
+                {
+                    Text = group.Key,
+                    Foreground = new SolidColorBrush(ColorHelper.FromArgb(255, 170, 175, 185)),
+                    FontSize = 11,
+                    CharacterSpacing = 50,
+                    FontWeight = Microsoft.UI.Text.FontWeights.SemiBold,
+                    Padding = new Thickness(12, 12, 12, 4)
+                });
+
+                foreach (var cmd in group)
+                {
+                    var button = new Button
+                    {
+                        Content = cmd.DisplayName,
+                        BorderThickness = new Thickness(0),
+                        HorizontalAlignment = HorizontalAlignment.Stretch,
+                        HorizontalContentAlignment = HorizontalAlignment.Left,
+                        Foreground = new SolidColorBrush(ColorHelper.FromArgb(255, 40, 45, 60)),
+                        FontSize = 13,
+                        Padding = new Thickness(12, 8, 12, 8),
+                        CornerRadius = new CornerRadius(4)
+                    };
+                    button.Resources["ButtonBackground"] = new SolidColorBrush(Colors.Transparent);
+                    button.Resources["ButtonBorderBrush"] = new SolidColorBrush(Colors.Transparent);
+                    button.Resources["ButtonBackgroundPointerOver"] = new SolidColorBrush(ColorHelper.FromArgb(255, 240, 243, 247));
+                    button.Resources["ButtonBackgroundPressed"] = new SolidColorBrush(ColorHelper.FromArgb(255, 225, 228, 232));
+                    button.Resources["ButtonBorderBrushPointerOver"] = new SolidColorBrush(Colors.Transparent);
+                    button.Resources["ButtonBorderBrushPressed"] = new SolidColorBrush(Colors.Transparent);
+
+                    var currentCmd = cmd;
+                    button.Click += (s, args) =>
+                    {
+                        if (CommandInputBox != null)
+                        {
+                            CommandInputBox.IsEnabled = true;
+                            CommandInputBox.Text = currentCmd.Command;
+                            TemplateCommandsFlyout?.Hide();
+                            CommandInputBox.Focus(FocusState.Programmatic);
+                            CommandInputBox.Select(CommandInputBox.Text.Length, 0);
+                        }
+                    };
+
+                    TemplateCommandList.Children.Add(button);
+                }
+            }
+
+            if (TemplateCommandList.Children.Count == 0)
+            {
+                TemplateCommandList.Children.Add(new TextBlock
+                {
+                    Text = "No matching commands found.",
+                    Foreground = new SolidColorBrush(ColorHelper.FromArgb(255, 170, 170, 170)),
+                    FontSize = 12,
+                    Padding = new Thickness(12)
+                });
+            }
+        }
+
+        private void TemplateCommandSearch_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (TemplateCommandSearch != null)
+                PopulateTemplateCommands(TemplateCommandSearch.Text);
+        }
+
+        private void SendCommand_Click(object sender, RoutedEventArgs e)
+        {
+            if (!isConnected)
+                return;
+            ExecuteCommandFromInput();
+            CommandInputBox.Focus(FocusState.Programmatic);
+        }
+
+        private void CopyOutput_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(TerminalBox.Text))
+                {
+                    var package = new DataPackage();
+                    package.SetText(TerminalBox.Text);
+                    Clipboard.SetContent(package);
+                }
+            }
+            catch { }
+        }
+
+        private void ClearTerminal_Click(object sender, RoutedEventArgs e)
+        {
+            TerminalBox.Text = "";
+            lastProtectedIndex = 0;
+            lock (bufferLock)
+            {
+                outputBuffer.Clear();
+            }
+            if (paexecProcess != null && !paexecProcess.HasExited)
+                cmdInput?.WriteLine("");
+        }
+
+        #endregion
+
+        #region Column resize
+
+        private void ColumnThumb_DragDelta(object sender, DragDeltaEventArgs e)
+        {
+            if (sender is not Thumb thumb || thumb.Parent is not Grid grid)
+                return;
+
+            int column = Grid.GetColumn(thumb);
+            if (column >= 0 && column < grid.ColumnDefinitions.Count)
+            {
+                var definition = grid.ColumnDefinitions[column];
+                double minWidth = 40;
+                double newWidth = Math.Max(minWidth, definition.ActualWidth + e.HorizontalChange);
+                definition.Width = new GridLength(newWidth);
+            }
+        }
+
+        #endregion
+
+        #region Updates
+
+        /// <summary>
+        /// Reads the update manifest and shows the update banner when a newer version exists.
+        /// </summary>
+        private async Task CheckForUpdatesAsync()
+        {
+            try
+            {
+                await Task.Delay(2000);
+                using var httpClient = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+                string manifest = await httpClient.GetStringAsync(UpdateManifestUrl);
+
+                var doc = new System.Xml.XmlDocument { XmlResolver = null };
+                doc.LoadXml(manifest);
+                var tools = doc.SelectNodes("//product/tools/tool");
+                if (tools == null)
+                    return;
+
+                foreach (System.Xml.XmlNode tool in tools)
+                {
+                    if (!string.Equals(tool.Attributes?["id"]?.Value, CurrentToolId, StringComparison.OrdinalIgnoreCase))
+                        continue;
+
+                    string latestVersion = tool.SelectSingleNode("latestVersion")?.InnerText?.Trim() ?? "";
+                    string downloadUrl = tool.SelectSingleNode("downloadUrl")?.InnerText?.Trim() ?? "";
+                    if (string.IsNullOrEmpty(latestVersion) || string.IsNullOrEmpty(downloadUrl))
+                        return;
+
+                    string appVersion = GetAppVersion();
+                    if (!IsNewerVersion(latestVersion, appVersion))
+                        return;
+
+                    _updateDownloadUrl = downloadUrl;
+                    _updateLatestVersion = latestVersion;
+                    DispatcherQueue.TryEnqueue(() =>
+                    {
+                        UpdateTitleText.Text = "Update available!";
+                        UpdateVersionText.Text = "v" + latestVersion;
+                        UpdateDescText.Text = $"SolroTo v{latestVersion} is ready. You are on v{appVersion}.";
+                        UpdateBanner.Visibility = Visibility.Visible;
+                    });
+                    return;
+                }
+            }
+            catch (Exception) { }
+        }
+
+        private static string GetAppVersion()
+        {
+            try
+            {
+                var version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+                if (version != null)
+                    return $"{version.Major}.{version.Minor}.{version.Build}";
+            }
+            catch { }
+            return "1.0.0";
+        }
+
+        private static bool IsNewerVersion(string latest, string current)
+        {
+            try
+            {
+                return new Version(latest) > new Version(current);
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        private async void UpdateNow_Click(object sender, RoutedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(_updateDownloadUrl))
+                return;
+
+            try
+            {
+                UpdateNowBtn.IsEnabled = false;
+                UpdateNowBtn.Content = "Downloading...";
+                UpdateDescText.Text = "Downloading update, please wait...";
+
+                string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SolroToUpdate");
+                System.IO.Directory.CreateDirectory(folder);
+                string msiPath = System.IO.Path.Combine(folder, "SolroTo_Update.msi");
+
+                using var httpClient = new HttpClient { Timeout = TimeSpan.FromMinutes(5) };
+                byte[] data = await httpClient.GetByteArrayAsync(_updateDownloadUrl);
+                await System.IO.File.WriteAllBytesAsync(msiPath, data);
+
+                UpdateDescText.Text = "Download complete! Launching installer...";
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
+                {
+                    FileName = "msiexec",
+                    Arguments = "/i \"" + msiPath + "\"",
+                    UseShellExecute = true
+                });
+                await Task.Delay(1000);
+                Close();
+            }
+            catch (Exception ex)
+            {
+                UpdateDescText.Text = "Update failed: " + ex.Message;
+                UpdateNowBtn.Content = "Retry";
+                UpdateNowBtn.IsEnabled = true;
+            }
+        }
+
+        private void DismissUpdate_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateBanner.Visibility = Visibility.Collapsed;
+        }
+
+        #endregion
+    }
+}
