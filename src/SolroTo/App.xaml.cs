@@ -5,11 +5,6 @@ namespace SolroTo;
 
 public partial class App : Application
 {
-    public App()
-    {
-        this.InitializeComponent();
-    }
-
     protected override void OnLaunched(LaunchActivatedEventArgs args)
     {
         m_window = new MainWindow();

@@ -38,11 +38,13 @@ namespace SolroTo
             case 16:
                 {
                     this.IconTools = target.As<global::Microsoft.UI.Xaml.Controls.Border>();
+                    ((global::Microsoft.UI.Xaml.UIElement)this.IconTools).Tapped += this.PrimaryNav_Tapped;
                 }
                 break;
             case 17:
                 {
                     this.IconSettings = target.As<global::Microsoft.UI.Xaml.Controls.Border>();
+                    ((global::Microsoft.UI.Xaml.UIElement)this.IconSettings).Tapped += this.PrimaryNav_Tapped;
                 }
                 break;
             case 18:

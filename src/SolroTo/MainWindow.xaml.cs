@@ -13,7 +13,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Windows.Storage;
 using Windows.Storage.Pickers;
-using WinUIEx;
 
 namespace SolroTo;
 
@@ -96,4 +95,7 @@ public sealed partial class MainWindow : Window
     /// </summary>
     private string? _updateDownloadUrl = null;
     private string? _updateLatestVersion = null;
+
+    /// <summary>The root grid, whose theme App sets before the window is activated.</summary>
+    public Grid RootGridRef => RootGrid;
 }

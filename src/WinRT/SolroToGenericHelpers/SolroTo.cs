@@ -186,7 +186,7 @@ namespace SolroTo
 /// </summary>
 [global::WinRT.WinRTRuntimeClassNameAttribute("Microsoft.UI.Xaml.IApplicationOverrides")]
 [global::WinRT.WinRTExposedTypeAttribute(typeof(global::WinRT.SolroToVtableClasses.SolroTo_AppWinRTTypeDetails))]
-    public class App : global::Microsoft.UI.Xaml.Application, Microsoft.UI.Xaml.Markup.IXamlMetadataProvider
+    public partial class App : global::Microsoft.UI.Xaml.Application, Microsoft.UI.Xaml.Markup.IXamlMetadataProvider
     {
         /// <summary>
         /// The field keeps a reference to the main window for the app's lifetime.
@@ -241,13 +241,6 @@ namespace SolroTo
             MessageBox(IntPtr.Zero, "An unexpected error occurred:\n\n" + e.Message + "\n\n" + e.Exception?.StackTrace, "IxsaVel Admin Tools - Error", 0x00000010);
         }
         
-        protected override void OnLaunched(Microsoft.UI.Xaml.LaunchActivatedEventArgs args)
-        {
-            // The window is created only on launch, not in the constructor, so it exists only
-            // after the application is activated.
-            _window = new MainWindow();
-            _window.Activate();
-        }
 
         /// <summary>
         /// InitializeComponent()
@@ -374,6 +367,23 @@ namespace SolroTo
         public Microsoft.UI.Xaml.Visibility InstVis { get; set; }
         public Microsoft.UI.Xaml.Visibility UninstVis { get; set; }
         public Microsoft.UI.Xaml.Visibility StatVis { get; set; }
+    }
+
+    /// <summary>Per-process figures from the WMI perf query, merged into a task row by PID.</summary>
+    public class PerfData
+    {
+        public ulong CpuPercent { get; set; }
+        public ulong MemoryBytes { get; set; }
+        public ulong DiskBytesPerSec { get; set; }
+        public ulong NetworkBytesPerSec { get; set; }
+    }
+
+    /// <summary>One entry of the command prompt's template commands flyout.</summary>
+    public class TemplateCmd
+    {
+        public string Category { get; set; } = "";
+        public string DisplayName { get; set; } = "";
+        public string Command { get; set; } = "";
     }
 
     public class ServiceItem

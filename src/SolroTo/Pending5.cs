@@ -1,0 +1,12 @@
+// TEMPORARY: placeholders so the build runs while this issue is written; this file is deleted by the issue.
+using System.Threading.Tasks;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Input;
+namespace SolroTo;
+public sealed partial class MainWindow
+{
+    private void EnsureServicesLoaded() => throw new System.NotImplementedException();
+    private void LoadServices() => throw new System.NotImplementedException();
+    private void ServicesRefreshBtn_Click(object sender, RoutedEventArgs e) => throw new System.NotImplementedException();
+}
