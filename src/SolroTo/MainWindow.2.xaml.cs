@@ -69,6 +69,131 @@ namespace SolroTo
             ServicesPaginationText.Text = $"{start} - {end} of {totalCount}";
         }
 
+        // --- Services Tab: Data Loading ---
+        /// <summary>
+        /// Same pattern as LoadTaskManager: services younger than servicesCacheExpirySeconds show
+        /// at once, older ones show and are then refreshed in the background, and with none the
+        /// list is loaded from the remote machine.
+        /// </summary>
+        private void EnsureServicesLoaded()
+        {
+            if (!isConnected)
+            {
+                ServicesLoading.Visibility = Visibility.Collapsed;
+                ServicesListView.Visibility = Visibility.Collapsed;
+                ServicesNotConnected.Visibility = Visibility.Visible;
+                return;
+            }
+
+            ServicesNotConnected.Visibility = Visibility.Collapsed;
+            if (allServices.Count == 0)
+            {
+                LoadServices();
+                return;
+            }
+
+            ServicesListView.Visibility = Visibility.Visible;
+            ApplyServicesFilter();
+            // A stale list is replaced by one background fetch at a time, and none while a load
+            // is already running.
+            if ((DateTime.Now - servicesCacheTimestamp).TotalSeconds >= servicesCacheExpirySeconds
+                && !isServicesRefreshingInBackground && !isLoadingServices)
+            {
+                ServicesStatusBar.Text = $"Showing cached data ({allServices.Count}). Refreshing...";
+                _ = RefreshServicesInBackground();
+            }
+        }
+
+        private async Task RefreshServicesInBackground()
+        {
+            isServicesRefreshingInBackground = true;
+            await FetchServices();
+            isServicesRefreshingInBackground = false;
+        }
+
+        /// <summary>
+        /// Always fetches, so the service actions and Refresh show the current state.
+        /// </summary>
+        private async void LoadServices()
+        {
+            if (!isConnected || isLoadingServices) return;
+            isLoadingServices = true;
+            ServicesListView.Visibility = Visibility.Collapsed;
+            ServicesLoadingText.Text = "Loading services...";
+            ServicesLoading.Visibility = Visibility.Visible;
+
+            await FetchServices();
+
+            ServicesLoading.Visibility = Visibility.Collapsed;
+            ServicesListView.Visibility = Visibility.Visible;
+            isLoadingServices = false;
+        }
+
+        /// <summary>
+        /// Fetches every service through the data shell, stamps the cache and shows page 1. A
+        /// failed fetch (no services or an error) is reported and the list shown stays as it was.
+        /// </summary>
+        private async Task FetchServices()
+        {
+            try
+            {
+                string raw = await RunViaDataShell("powershell -NoProfile -NonInteractive -ExecutionPolicy Bypass -Command \"Get-CimInstance Win32_Service | Select-Object Name,DisplayName,Description,State,StartMode,StartName | ConvertTo-Json -Compress\"");
+                var items = ParseServicesJson(raw);
+                if (items.Count == 0)
+                {
+                    ServicesStatusBar.Text = "Could not load services: no data returned.";
+                    return;
+                }
+                allServices = items;
+                servicesCacheTimestamp = DateTime.Now;
+                currentServicesPage = 1;
+                ApplyServicesFilter();
+                ServicesToolbarIcons.Visibility = Visibility.Visible;
+                TotalServicesCountText.Text = $"Total services: {allServices.Count}";
+            }
+            catch (Exception ex)
+            {
+                ServicesStatusBar.Text = $"Could not load services: {ex.Message}";
+            }
+        }
+
+        /// <summary>
+        /// Parses ConvertTo-Json output of Win32_Service: an array, or one object for a single
+        /// service. Prompt lines are dropped first, then only the text from the first [ or { to
+        /// the last ] or } is read. Null values become "", and no JSON gives an empty list.
+        /// </summary>
+        private static List<ServiceItem> ParseServicesJson(string output)
+        {
+            var list = new List<ServiceItem>();
+            if (string.IsNullOrWhiteSpace(output)) return list;
+
+            var text = string.Join("\n", output.Split('\n').Where(l => !PromptLineRegex.IsMatch(l)));
+            int start = text.IndexOfAny(new[] { '[', '{' });
+            int end = text.LastIndexOfAny(new[] { ']', '}' });
+            if (start < 0 || end < start) return list;
+
+            using var doc = System.Text.Json.JsonDocument.Parse(text.Substring(start, end - start + 1));
+            var root = doc.RootElement;
+            var rows = root.ValueKind == System.Text.Json.JsonValueKind.Array ? root.EnumerateArray().ToArray() : new[] { root };
+            static string Get(System.Text.Json.JsonElement e, string name) =>
+                e.TryGetProperty(name, out var v) && v.ValueKind != System.Text.Json.JsonValueKind.Null ? v.ToString() : "";
+            foreach (var row in rows)
+            {
+                list.Add(new ServiceItem
+                {
+                    DisplayName = Get(row, "DisplayName"),
+                    ServiceName = Get(row, "Name"),
+                    Description = Get(row, "Description"),
+                    Status = Get(row, "State"),
+                    StartupType = Get(row, "StartMode"),
+                    LogOnAs = Get(row, "StartName")
+                });
+            }
+
+            // Sorted by display name, as the tasks are by image name.
+            return list.OrderBy(s => s.DisplayName).ToList();
+        }
+
         /// <summary>
         /// Doubles single quotes for a single-quoted PowerShell literal, so O'Brien becomes
         /// O''Brien. Null gives an empty string.
@@ -161,6 +286,11 @@ namespace SolroTo
             }
         }
 
+        private void ServicesRefreshBtn_Click(object sender, RoutedEventArgs e)
+        {
+            LoadServices();
+        }
+
         private async void ServiceActionStart_Click(object sender, RoutedEventArgs e)
         {
             if (sender is MenuFlyoutItem item && item.DataContext is ServiceItem svc)
@@ -251,6 +381,41 @@ namespace SolroTo
         // --- Task Manager Tab: Data Loading ---
         private void RefreshTasks_Click(object sender, RoutedEventArgs e)
         {
+            LoadTaskManager();
+        }
+
+        private void TerminateTask_Click(object sender, RoutedEventArgs e)
+        {
+            // The checked rows of the list being shown, as in UpdateTaskPagination.
+            var sourceList = isTaskSearchActive ? filteredTaskResults : allFetchedTasks;
+            var pids = sourceList.Where(t => t.IsSelected).Select(t => t.PID).ToList();
+            if (pids.Count == 0)
+            {
+                TaskStatusBar.Text = "No process selected. Check the processes to end first.";
+                return;
+            }
+            TerminateProcesses(pids);
+        }
+
+        private void TaskActionTerminate_Click(object sender, RoutedEventArgs e)
+        {
+            if (sender is MenuFlyoutItem item && item.DataContext is TaskItem task)
+            {
+                TerminateProcesses(new List<string> { task.PID });
+            }
+        }
+
+        /// <summary>
+        /// Ends the processes with one `taskkill /F /PID a /PID b ...`, then drops the cache so
+        /// the list is fetched again instead of showing the ended processes for 30 seconds.
+        /// </summary>
+        private async void TerminateProcesses(List<string> pids)
+        {
+            TaskStatusBar.Text = $"Ending {pids.Count} process(es)...";
+            string result = await RunViaDataShell("taskkill /F" + string.Concat(pids.Select(p => $" /PID {p}")));
+            var lines = result.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0 && !PromptLineRegex.IsMatch(l)).ToList();
+            TaskStatusBar.Text = lines.Count > 0 ? string.Join(" ", lines) : $"taskkill gave no answer for PID {string.Join(", ", pids)}.";
+            cachedTaskList = null;
             LoadTaskManager();
         }
 
@@ -545,7 +710,7 @@ namespace SolroTo
 
         /// <summary>
         /// Parses the CSV output of the WMI perf query into a map keyed by process ID.
-        /// The first line is the header; a leading "Node" column shifts all columns by one.
+        /// The first line is the header, and each column's position is taken from its name.
         /// </summary>
         private Dictionary<string, PerfData> ParseWmiPerfOutput(string output)
         {
@@ -555,13 +720,13 @@ namespace SolroTo
             using var reader = new StringReader(output);
             string? line;
             bool headerParsed = false;
-            // The default layout has the PID in column 1, then CPU, memory, IO data, IO other and
-            // network bytes in columns 2 to 6.
+            // Set from the header: wmic writes Node first and then the properties in alphabetical
+            // order, not in the order WmiPerfCommand asks for them.
             int pidCol = 1;
             int cpuCol = 2;
             int memCol = 3;
-            int ioDataCol = 4;
-            int ioOtherCol = 5;
+            int ioReadCol = 4;
+            int ioWriteCol = 5;
             int netCol = 6;
 
             while ((line = reader.ReadLine()) != null)
@@ -574,16 +739,15 @@ namespace SolroTo
                 if (!headerParsed)
                 {
                     headerParsed = true;
-                    // A "Node" column in the header moves every field one column to the right.
-                    if (ParseCsvLine(line).Contains("Node"))
-                    {
-                        pidCol = 2;
-                        cpuCol = 3;
-                        memCol = 4;
-                        ioDataCol = 5;
-                        ioOtherCol = 6;
-                        netCol = 7;
-                    }
+                    // Disk is read plus write bytes, network the other IO bytes. A missing name
+                    // gives -1, and the rows then throw and are dropped below.
+                    var header = ParseCsvLine(line);
+                    pidCol = header.IndexOf("IDProcess");
+                    cpuCol = header.IndexOf("PercentProcessorTime");
+                    memCol = header.IndexOf("WorkingSetPrivate");
+                    ioReadCol = header.IndexOf("IOReadBytesPersec");
+                    ioWriteCol = header.IndexOf("IOWriteBytesPersec");
+                    netCol = header.IndexOf("IOOtherBytesPersec");
                     continue;
                 }
 
@@ -598,16 +762,16 @@ namespace SolroTo
                     // A value that fails to parse stays 0.
                     ulong.TryParse(parts[cpuCol].Trim(), out ulong cpuPct);
                     ulong.TryParse(parts[memCol].Trim(), out ulong memBytes);
-                    ulong.TryParse(parts[ioDataCol].Trim(), out ulong ioData);
-                    ulong.TryParse(parts[ioOtherCol].Trim(), out ulong ioOther);
+                    ulong.TryParse(parts[ioReadCol].Trim(), out ulong ioRead);
+                    ulong.TryParse(parts[ioWriteCol].Trim(), out ulong ioWrite);
                     ulong.TryParse(parts[netCol].Trim(), out ulong netBytes);
-                    // A PID seen twice keeps its last row. Disk rate is IO data plus IO other, so
+                    // A PID seen twice keeps its last row. Disk rate is IO read plus IO write, so
                     // 3000 + 500 gives 3500.
                     map[pid] = new PerfData
                     {
                         CpuPercent = cpuPct,
                         MemoryBytes = memBytes,
-                        DiskBytesPerSec = ioData + ioOther,
+                        DiskBytesPerSec = ioRead + ioWrite,
                         NetworkBytesPerSec = netBytes
                     };
                 }
