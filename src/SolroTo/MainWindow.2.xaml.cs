@@ -195,8 +195,8 @@ namespace SolroTo
             }
         }
         
-        private void ServicesExportPDF_Click(object sender, RoutedEventArgs e) { }
-        private void ServicesExportCSV_Click(object sender, RoutedEventArgs e) { }
+        private async void ServicesExportPDF_Click(object sender, RoutedEventArgs e) { await ExportServices("pdf"); }
+        private async void ServicesExportCSV_Click(object sender, RoutedEventArgs e) { await ExportServices("csv"); }
 
         private void ServicesColumnVisibility_Changed(object sender, RoutedEventArgs e)
         {
@@ -690,5 +690,197 @@ namespace SolroTo
 
         private async void TaskExportPDF_Click(object sender, RoutedEventArgs e) => await ExportTaskManager("pdf");
         private async void TaskExportCSV_Click(object sender, RoutedEventArgs e) => await ExportTaskManager("csv");
+
+        // --- Exports ---
+        private async void ExportCSV_Click(object sender, RoutedEventArgs e) => await ExportSoftware("csv");
+        private async void ExportExcel_Click(object sender, RoutedEventArgs e) => await ExportSoftware("xlsx");
+        private async void ExportPDF_Click(object sender, RoutedEventArgs e) => await ExportSoftware("pdf");
+
+        /// <summary>
+        /// Exports the filtered inventory, every page of it, not only the rows on screen.
+        /// </summary>
+        private Task ExportSoftware(string format)
+        {
+            return ExportRows(format, "Software Inventory",
+                new[] { "App Name", "Version", "Manufacturer", "Compatibility", "Installed Location", "Source", "Installed On", "Uninstall String", "Status" },
+                allFilteredSoftware.Select(s => new[] { s.Name, s.Version, s.Manufacturer, s.Compatibility, s.InstalledLocation, s.Source, s.InstalledOn, s.UninstallString, s.Status }).ToList(),
+                SoftwareStatusBar);
+        }
+
+        /// <summary>
+        /// Exports the list being paged: the search results while a search is active, otherwise
+        /// every fetched process.
+        /// </summary>
+        private Task ExportTaskManager(string format)
+        {
+            var sourceList = isTaskSearchActive ? filteredTaskResults : allFetchedTasks;
+            return ExportRows(format, "Task Manager",
+                new[] { "Process Name", "Process ID", "User Name", "CPU", "Memory", "Disk", "Network" },
+                sourceList.Select(t => new[] { t.ProcessName, t.PID, t.UserName, t.CPU, t.MemUsage, t.Disk, t.Network }).ToList(),
+                TaskStatusBar);
+        }
+
+        /// <summary>
+        /// Exports every loaded service, whatever the filter fields hold.
+        /// </summary>
+        private Task ExportServices(string format)
+        {
+            return ExportRows(format, "Services",
+                new[] { "Name", "Service Name", "Description", "Status", "Startup Type", "Log On As" },
+                allServices.Select(s => new[] { s.DisplayName, s.ServiceName, s.Description, s.Status, s.StartupType, s.LogOnAs }).ToList(),
+                ServicesStatusBar);
+        }
+
+        /// <summary>
+        /// Asks where to save, writes the rows there and reports the file or the failure in the
+        /// tab's status bar. The rows are taken before the picker opens, and a cancelled picker
+        /// writes nothing.
+        /// </summary>
+        private async Task ExportRows(string format, string title, string[] headings, List<string[]> rows, TextBlock statusBar)
+        {
+            var picker = new FileSavePicker();
+            InitializeWithWindow.Initialize(picker, WindowNative.GetWindowHandle(this));
+            picker.SuggestedStartLocation = PickerLocationId.DocumentsLibrary;
+            picker.SuggestedFileName = $"{title.Replace(' ', '_')}_{DateTime.Now:yyyyMMdd_HHmmss}";
+            string typeName = format == "xlsx" ? "Excel Workbook" : format == "pdf" ? "PDF Document" : "CSV File";
+            picker.FileTypeChoices.Add(typeName, new List<string> { "." + format });
+
+            var file = await picker.PickSaveFileAsync();
+            if (file == null) return;
+
+            try
+            {
+                statusBar.Text = $"Exporting {rows.Count} rows...";
+                // Large PDFs take a moment, so the file is written off the UI thread.
+                await Task.Run(() => WriteExportFile(file.Path, format, title, headings, rows));
+                statusBar.Text = $"Exported {rows.Count} rows to {file.Path}";
+            }
+            catch (Exception ex)
+            {
+                statusBar.Text = $"Export failed: {ex.Message}";
+            }
+        }
+
+        /// <summary>
+        /// Writes the headings and rows to path as "csv" (UTF-8, a field holding a comma, quote or
+        /// line break is quoted with its quotes doubled), "xlsx" (one worksheet named after the
+        /// title, header row in bold) or "pdf" (a titled table on landscape A4; text too wide for
+        /// its column is cut with "...", and a full page goes on to a new one with the header
+        /// repeated). Any other format throws.
+        /// </summary>
+        private static void WriteExportFile(string path, string format, string title, string[] headings, IEnumerable<string[]> rows)
+        {
+            switch (format)
+            {
+                case "csv":
+                    static string Field(string? v)
+                    {
+                        v ??= "";
+                        return v.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + v.Replace("\"", "\"\"") + "\"" : v;
+                    }
+                    var lines = new[] { headings }.Concat(rows).Select(r => string.Join(",", r.Select(Field)));
+                    File.WriteAllText(path, string.Join("\r\n", lines) + "\r\n", new System.Text.UTF8Encoding(true));
+                    break;
+
+                case "xlsx":
+                    using (var workbook = new ClosedXML.Excel.XLWorkbook())
+                    {
+                        // Excel allows at most 31 characters in a worksheet name.
+                        var sheet = workbook.Worksheets.Add(title.Length > 31 ? title.Substring(0, 31) : title);
+                        for (int c = 0; c < headings.Length; c++) sheet.Cell(1, c + 1).Value = headings[c];
+                        sheet.Row(1).Style.Font.Bold = true;
+                        int r = 2;
+                        foreach (var row in rows)
+                        {
+                            for (int c = 0; c < row.Length; c++) sheet.Cell(r, c + 1).Value = row[c] ?? "";
+                            r++;
+                        }
+                        workbook.SaveAs(path);
+                    }
+                    break;
+
+                case "pdf":
+                    WritePdfTable(path, title, headings, rows.ToList());
+                    break;
+
+                default:
+                    throw new ArgumentException($"Unknown export format '{format}'.", nameof(format));
+            }
+        }
+
+        /// <summary>
+        /// The PDF half of WriteExportFile: each page has the title with its page number, then the
+        /// header row, then as many rows as fit.
+        /// </summary>
+        private static void WritePdfTable(string path, string title, string[] headings, List<string[]> rows)
+        {
+            const double margin = 30, rowHeight = 14, titleHeight = 26;
+            var titleFont = new PdfSharpCore.Drawing.XFont("Arial", 13, PdfSharpCore.Drawing.XFontStyle.Bold);
+            var headFont = new PdfSharpCore.Drawing.XFont("Arial", 8, PdfSharpCore.Drawing.XFontStyle.Bold);
+            var cellFont = new PdfSharpCore.Drawing.XFont("Arial", 8, PdfSharpCore.Drawing.XFontStyle.Regular);
+
+            // Columns share the width by their longest text, counted as 4 to 40 characters, so a
+            // PID column stays narrow and a description column gets room.
+            var weights = headings.Select((h, c) => (double)Math.Clamp(
+                rows.Select(r => c < r.Length ? (r[c] ?? "").Length : 0).Append(h.Length).Max(), 4, 40)).ToArray();
+
+            // Cuts text that is too wide for its column and ends it with "...". Line breaks become
+            // spaces, since a row is one line high.
+            static string Fit(PdfSharpCore.Drawing.XGraphics g, string? text, PdfSharpCore.Drawing.XFont font, double width)
+            {
+                text = (text ?? "").Replace("\r", " ").Replace("\n", " ");
+                double full = g.MeasureString(text, font).Width;
+                if (full <= width) return text;
+                int n = (int)(text.Length * width / full);
+                while (n > 0 && g.MeasureString(text.Substring(0, n) + "...", font).Width > width) n--;
+                return text.Substring(0, n) + "...";
+            }
+
+            using var document = new PdfSharpCore.Pdf.PdfDocument();
+            document.Info.Title = title;
+            PdfSharpCore.Drawing.XGraphics? gfx = null;
+            double pageWidth = 0, pageHeight = 0, y = 0;
+            double[] widths = weights;
+
+            void DrawRow(string[] cells, PdfSharpCore.Drawing.XFont font, bool header)
+            {
+                if (header) gfx!.DrawRectangle(PdfSharpCore.Drawing.XBrushes.LightGray, margin, y, pageWidth - 2 * margin, rowHeight);
+                double x = margin;
+                for (int c = 0; c < widths.Length; c++)
+                {
+                    string text = Fit(gfx!, c < cells.Length ? cells[c] : "", font, widths[c] - 4);
+                    gfx!.DrawString(text, font, PdfSharpCore.Drawing.XBrushes.Black,
+                        new PdfSharpCore.Drawing.XRect(x + 2, y, widths[c] - 4, rowHeight), PdfSharpCore.Drawing.XStringFormats.CenterLeft);
+                    x += widths[c];
+                }
+                gfx!.DrawLine(PdfSharpCore.Drawing.XPens.LightGray, margin, y + rowHeight, pageWidth - margin, y + rowHeight);
+                y += rowHeight;
+            }
+
+            void NewPage()
+            {
+                gfx?.Dispose();
+                var page = document.AddPage();
+                page.Size = PdfSharpCore.PageSize.A4;
+                page.Orientation = PdfSharpCore.PageOrientation.Landscape;
+                pageWidth = page.Width.Point;
+                pageHeight = page.Height.Point;
+                widths = weights.Select(w => (pageWidth - 2 * margin) * w / weights.Sum()).ToArray();
+                gfx = PdfSharpCore.Drawing.XGraphics.FromPdfPage(page);
+                gfx.DrawString($"{title} - page {document.PageCount}", titleFont, PdfSharpCore.Drawing.XBrushes.Black,
+                    new PdfSharpCore.Drawing.XRect(margin, margin, pageWidth - 2 * margin, titleHeight), PdfSharpCore.Drawing.XStringFormats.TopLeft);
+                y = margin + titleHeight;
+                DrawRow(headings, headFont, true);
+            }
+
+            NewPage();
+            foreach (var row in rows)
+            {
+                if (y + rowHeight > pageHeight - margin) NewPage();
+                DrawRow(row, cellFont, false);
+            }
+            gfx?.Dispose();
+            document.Save(path);
+        }
     }
 }
