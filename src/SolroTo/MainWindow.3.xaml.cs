@@ -303,6 +303,80 @@ namespace SolroTo
             }
         }
 
+        /// <summary>
+        /// cmd.exe behind PAExec cannot be sent a real Ctrl+C, so the running command is ended by
+        /// ending the interactive session and opening a new one with the cached credentials.
+        /// </summary>
+        private async Task SendCtrlCAsync()
+        {
+            string? host = _cachedIp, user = _cachedUser, pass = _cachedPass;
+            if (host == null || user == null || pass == null)
+                return;
+
+            TerminalBox.Text += "^C\r\n";
+            lastProtectedIndex = TerminalBox.Text.Length;
+            TerminalBox.Select(TerminalBox.Text.Length, 0);
+
+            var oldProcess = paexecProcess;
+            var oldInput = cmdInput;
+            paexecProcess = null;
+            cmdInput = null;
+            // Killing the whole process tree can take a moment, so it runs off the UI thread.
+            await Task.Run(() =>
+            {
+                try { oldInput?.Dispose(); } catch { }
+                EndProcess(oldProcess);
+            });
+
+            // Nothing to reopen after a disconnect meanwhile, or when another Ctrl+C already did.
+            if (!isConnected || paexecProcess != null)
+                return;
+            try
+            {
+                StartInteractiveSession(host, user, pass);
+            }
+            catch (Exception ex)
+            {
+                StatusText.Text = "Could not reopen the remote session: " + ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// The output box is read-only: Ctrl+C copies a selection or, without one, stops the
+        /// remote command, and typing moves to the command input box, which then gets the key.
+        /// </summary>
+        private void TerminalBox_PreviewKeyDown(object sender, KeyRoutedEventArgs e)
+        {
+            if (!isConnected)
+                return;
+
+            bool ctrlDown = InputKeyboardSource.GetKeyStateForCurrentThread(VirtualKey.Control)
+                .HasFlag(CoreVirtualKeyStates.Down);
+
+            if (ctrlDown && e.Key == VirtualKey.C)
+            {
+                if (TerminalBox.SelectionLength > 0)
+                    return;
+                e.Handled = true;
+                _ = SendCtrlCAsync();
+                return;
+            }
+
+            // Other shortcuts, modifiers and moving around stay with the output box.
+            if (ctrlDown || e.Key is VirtualKey.Shift or VirtualKey.Control or VirtualKey.Menu
+                or VirtualKey.LeftShift or VirtualKey.RightShift or VirtualKey.LeftControl or VirtualKey.RightControl
+                or VirtualKey.LeftMenu or VirtualKey.RightMenu or VirtualKey.LeftWindows or VirtualKey.RightWindows
+                or VirtualKey.Left or VirtualKey.Right or VirtualKey.Up or VirtualKey.Down
+                or VirtualKey.PageUp or VirtualKey.PageDown or VirtualKey.Home or VirtualKey.End
+                or VirtualKey.Tab or VirtualKey.Escape or VirtualKey.CapitalLock)
+                return;
+
+            // Not handled: focus moves before the typed character is delivered, so the character
+            // lands in the input box.
+            CommandInputBox.Focus(FocusState.Programmatic);
+            CommandInputBox.Select(CommandInputBox.Text.Length, 0);
+        }
+
         private void ExecuteCommandFromInput()
         {
             string command = CommandInputBox.Text.Trim();
@@ -456,6 +530,71 @@ namespace SolroTo
                 cmdInput?.WriteLine("");
         }
 
+        /// <summary>
+        /// Lists the users logged on to the workstation in the flyout and shows the active one
+        /// on the button.
+        /// </summary>
+        private async void SystemUserBtn_Click(object sender, RoutedEventArgs e)
+        {
+            if (!isConnected)
+                return;
+
+            SysUserList.Children.Clear();
+            SysUserEmpty.Visibility = Visibility.Collapsed;
+            SysUserLoading.Visibility = Visibility.Visible;
+
+            string output = await RunViaDataShell("query user");
+            var users = ParseQueryUserOutput(output);
+
+            SysUserLoading.Visibility = Visibility.Collapsed;
+            foreach (var user in users)
+            {
+                string session = user.SessionName.Length > 0 ? user.SessionName : "no session";
+                SysUserList.Children.Add(new TextBlock
+                {
+                    Text = $"{user.UserName} - {session} ({user.State})",
+                    Foreground = new SolidColorBrush(ColorHelper.FromArgb(255, 40, 45, 60)),
+                    FontSize = 13,
+                    Padding = new Thickness(12, 4, 12, 4)
+                });
+            }
+            SysUserEmpty.Visibility = users.Count == 0 ? Visibility.Visible : Visibility.Collapsed;
+
+            // The session marked ">" is the current one; otherwise the first active session.
+            int active = users.FindIndex(u => u.Current);
+            if (active < 0)
+                active = users.FindIndex(u => u.State.Equals("Active", StringComparison.OrdinalIgnoreCase));
+            SystemUserLabel.Text = active >= 0 ? users[active].UserName : "No active user";
+        }
+
+        /// <summary>
+        /// Parses "query user" output. Each row is USERNAME SESSIONNAME ID STATE IDLE TIME
+        /// LOGON TIME; the current session starts with "&gt;", and a disconnected session has
+        /// no session name, so its ID comes straight after the user name. The header, prompt
+        /// lines and anything without a numeric ID in its place are skipped.
+        /// </summary>
+        private static System.Collections.Generic.List<(string UserName, string SessionName, string Id, string State, bool Current)> ParseQueryUserOutput(string output)
+        {
+            var users = new System.Collections.Generic.List<(string UserName, string SessionName, string Id, string State, bool Current)>();
+            foreach (string rawLine in (output ?? "").Split('\n'))
+            {
+                if (string.IsNullOrWhiteSpace(rawLine) || PromptLineRegex.IsMatch(rawLine))
+                    continue;
+
+                string line = rawLine.Trim();
+                bool current = line.StartsWith(">");
+                string[] parts = line.TrimStart('>').Split((char[]?)null, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length < 3)
+                    continue;
+
+                if (parts[1].All(char.IsDigit))
+                    users.Add((parts[0], "", parts[1], parts[2], current));
+                else if (parts.Length >= 4 && parts[2].All(char.IsDigit))
+                    users.Add((parts[0], parts[1], parts[2], parts[3], current));
+            }
+            return users;
+        }
+
         #endregion
 
         #region Column resize
@@ -589,6 +728,21 @@ namespace SolroTo
         private void DismissUpdate_Click(object sender, RoutedEventArgs e)
         {
             UpdateBanner.Visibility = Visibility.Collapsed;
+        }
+
+        /// <summary>Opens the sign-up page of the site the update manifest comes from.</summary>
+        private void SignupButton_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                string site = new Uri(UpdateManifestUrl).GetLeftPart(UriPartial.Authority);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
+                {
+                    FileName = site + "/signup",
+                    UseShellExecute = true
+                });
+            }
+            catch (Exception) { }
         }
 
         #endregion
