@@ -99,6 +99,396 @@ namespace SolroTo
 
         #endregion
 
+        #region Software inventory
+
+        /// <summary>
+        /// Reads both uninstall keys in one PowerShell call; Hive is 32 for entries under WOW6432Node
+        /// and 64 otherwise. The whole -Command sits in double quotes for cmd, so PowerShell strings
+        /// use single quotes.
+        /// </summary>
+        private const string SoftwareInventoryCommand =
+            "powershell -NoProfile -NonInteractive -ExecutionPolicy Bypass -Command \"" +
+            "Get-ItemProperty 'HKLM:\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\*'," +
+            "'HKLM:\\SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\*' -ErrorAction SilentlyContinue" +
+            " | Select-Object DisplayName,DisplayVersion,Publisher,InstallLocation,InstallSource,InstallDate,EstimatedSize,UninstallString," +
+            "@{n='Hive';e={if ($_.PSPath -like '*WOW6432Node*') {'32'} else {'64'}}}" +
+            " | ConvertTo-Json -Compress\"";
+
+        /// <summary>The nine column search boxes, in the order FilterSoftware expects.</summary>
+        private TextBox[] SoftwareSearchBoxes => new[]
+        {
+            SearchName, SearchVersion, SearchManufacturer, SearchCompatibility, SearchLocation,
+            SearchSource, SearchInstalledOn, SearchUninstall, SearchStatus
+        };
+
+        /// <summary>
+        /// Same pattern as LoadTaskManager: data younger than softwareCacheExpirySeconds is shown
+        /// at once, older data is shown and then refreshed in the background, no data is loaded.
+        /// </summary>
+        private void EnsureSoftwareLoaded()
+        {
+            // Dropping the list on disconnect sends the next connected call through the cold load.
+            if (!isConnected)
+            {
+                SoftwareLoading.Visibility = Visibility.Collapsed;
+                SoftwareListView.Visibility = Visibility.Collapsed;
+                SoftwareNotConnected.Visibility = Visibility.Visible;
+                allSoftware.Clear();
+                return;
+            }
+
+            SoftwareNotConnected.Visibility = Visibility.Collapsed;
+
+            if (allSoftware.Count == 0)
+            {
+                _ = LoadSoftware(false);
+                return;
+            }
+
+            SoftwareLoading.Visibility = Visibility.Collapsed;
+            SoftwareListView.Visibility = Visibility.Visible;
+            SoftwareToolbarIcons.Visibility = Visibility.Visible;
+            ApplySoftwareFilter();
+
+            if ((DateTime.Now - softwareCacheTimestamp).TotalSeconds >= softwareCacheExpirySeconds)
+            {
+                SoftwareStatusBar.Text = $"Showing cached data ({allSoftware.Count}). Refreshing...";
+                _ = LoadSoftware(true);
+            }
+        }
+
+        private void RefreshSoftware_Click(object sender, RoutedEventArgs e)
+        {
+            _ = LoadSoftware(false);
+        }
+
+        /// <summary>
+        /// Fetches the inventory through the data shell. A cold load shows SoftwareLoading; a
+        /// background refresh keeps the current rows on screen until the new list lands. A failed
+        /// fetch keeps whatever was shown.
+        /// </summary>
+        private async Task LoadSoftware(bool background)
+        {
+            // One fetch at a time, cold or background.
+            if (!isConnected || isLoadingSoftware || isSoftRefreshingInBackground) return;
+
+            if (background)
+            {
+                isSoftRefreshingInBackground = true;
+            }
+            else
+            {
+                isLoadingSoftware = true;
+                SoftwareListView.Visibility = Visibility.Collapsed;
+                SoftwareLoading.Visibility = Visibility.Visible;
+                SoftwareLoadingText.Text = "Fetching installed software...";
+                SoftwareStatusBar.Text = "Fetching installed software...";
+            }
+
+            var items = ParseSoftwareInventory(await RunViaDataShell(SoftwareInventoryCommand));
+
+            isLoadingSoftware = false;
+            isSoftRefreshingInBackground = false;
+            SoftwareLoading.Visibility = Visibility.Collapsed;
+            SoftwareListView.Visibility = Visibility.Visible;
+
+            if (items == null)
+            {
+                SoftwareStatusBar.Text = "Could not read the installed software list.";
+                return;
+            }
+
+            allSoftware = items;
+            softwareCacheTimestamp = DateTime.Now;
+            FillFilterCombo(YearFilterCombo, "All years", items.Select(s => SoftwareInstallYear(s.InstalledOn))
+                .Where(y => y != "").Distinct().OrderByDescending(y => y));
+            FillFilterCombo(PublisherFilterCombo, "All publishers", items.Select(s => s.Manufacturer)
+                .Where(p => p != "").Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(p => p, StringComparer.OrdinalIgnoreCase));
+            SoftwareToolbarIcons.Visibility = Visibility.Visible;
+            currentSoftwarePage = 1;
+            ApplySoftwareFilter();
+        }
+
+        /// <summary>
+        /// Refills a filter combo with its "All" entry and the values, keeping the chosen value
+        /// when it is still listed.
+        /// </summary>
+        private static void FillFilterCombo(ComboBox combo, string all, System.Collections.Generic.IEnumerable<string> values)
+        {
+            string? chosen = combo.SelectedIndex > 0 ? combo.SelectedItem as string : null;
+            combo.Items.Clear();
+            combo.Items.Add(all);
+            foreach (string value in values) combo.Items.Add(value);
+            combo.SelectedIndex = chosen == null ? 0 : Math.Max(0, combo.Items.Select(i => i as string).ToList().IndexOf(chosen));
+        }
+
+        /// <summary>
+        /// Parses the JSON of SoftwareInventoryCommand (one object or an array) into rows sorted by
+        /// name and numbered from 1. Prompt lines, lines before the first one that opens with [ or {
+        /// and text after the last ] or } are ignored. Entries without a display name are left out
+        /// and null values become "". InstallDate 20240131 gives InstalledOn 2024-01-31; any other
+        /// date is kept as given. Returns null when the text holds no readable JSON.
+        /// </summary>
+        private static System.Collections.Generic.List<SoftwareItem>? ParseSoftwareInventory(string output)
+        {
+            string json = string.Join("\n", (output ?? "").Split('\n')
+                .Where(l => !PromptLineRegex.IsMatch(l))
+                .SkipWhile(l => !l.TrimStart().StartsWith('[') && !l.TrimStart().StartsWith('{')));
+            int end = json.LastIndexOfAny(new[] { ']', '}' });
+            if (end < 0) return null;
+
+            try
+            {
+                using var doc = System.Text.Json.JsonDocument.Parse(json.Substring(0, end + 1));
+                var root = doc.RootElement;
+                var entries = root.ValueKind == System.Text.Json.JsonValueKind.Array ? root.EnumerateArray().ToArray() : new[] { root };
+
+                var items = entries
+                    .Where(e => e.ValueKind == System.Text.Json.JsonValueKind.Object && Text(e, "DisplayName").Trim() != "")
+                    .Select(e =>
+                    {
+                        string date = Text(e, "InstallDate");
+                        long.TryParse(Text(e, "EstimatedSize"), out long sizeKB);
+                        return new SoftwareItem
+                        {
+                            Name = Text(e, "DisplayName"),
+                            Version = Text(e, "DisplayVersion"),
+                            Manufacturer = Text(e, "Publisher"),
+                            Compatibility = Text(e, "Hive") == "32" ? "32-bit" : "64-bit",
+                            InstalledLocation = Text(e, "InstallLocation"),
+                            Source = Text(e, "InstallSource"),
+                            InstallDate = date,
+                            InstalledOn = DateTime.TryParseExact(date, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture,
+                                System.Globalization.DateTimeStyles.None, out DateTime d)
+                                ? d.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : date,
+                            EstimatedSizeKB = sizeKB,
+                            UninstallString = Text(e, "UninstallString")
+                        };
+                    })
+                    .OrderBy(s => s.Name, StringComparer.OrdinalIgnoreCase).ToList();
+
+                for (int i = 0; i < items.Count; i++) items[i].Index = (i + 1).ToString();
+                return items;
+            }
+            catch (System.Text.Json.JsonException)
+            {
+                return null;
+            }
+
+            // Strings as given, numbers as written, null or missing as "".
+            static string Text(System.Text.Json.JsonElement e, string name) =>
+                !e.TryGetProperty(name, out var v) || v.ValueKind == System.Text.Json.JsonValueKind.Null ? ""
+                : v.ValueKind == System.Text.Json.JsonValueKind.String ? v.GetString() ?? "" : v.GetRawText();
+        }
+
+        /// <summary>The year of a yyyy-MM-dd InstalledOn, or "" for any other date.</summary>
+        private static string SoftwareInstallYear(string installedOn) =>
+            DateTime.TryParseExact(installedOn, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture,
+                System.Globalization.DateTimeStyles.None, out DateTime d) ? d.Year.ToString() : "";
+
+        /// <summary>
+        /// texts are the nine box texts in SoftwareSearchBoxes order (name, version, manufacturer,
+        /// compatibility, location, source, installed on, uninstall string, status). Each non-blank
+        /// text is a case-insensitive substring test and an item must pass all of them. A year
+        /// must equal the InstalledOn year and a publisher the whole manufacturer, ignoring case;
+        /// null or "" for either lets everything through.
+        /// </summary>
+        private static System.Collections.Generic.List<SoftwareItem> FilterSoftware(
+            System.Collections.Generic.IEnumerable<SoftwareItem> items, string[] texts, string? year, string? publisher)
+        {
+            return items.Where(s =>
+            {
+                string[] values = { s.Name, s.Version, s.Manufacturer, s.Compatibility, s.InstalledLocation,
+                    s.Source, s.InstalledOn, s.UninstallString, s.Status };
+                for (int i = 0; i < values.Length; i++)
+                {
+                    if (!string.IsNullOrWhiteSpace(texts[i]) && !values[i].Contains(texts[i], StringComparison.OrdinalIgnoreCase)) return false;
+                }
+                if (!string.IsNullOrEmpty(year) && SoftwareInstallYear(s.InstalledOn) != year) return false;
+                if (!string.IsNullOrEmpty(publisher) && !string.Equals(s.Manufacturer, publisher, StringComparison.OrdinalIgnoreCase)) return false;
+                return true;
+            }).ToList();
+        }
+
+        /// <summary>
+        /// Filters allSoftware into allFilteredSoftware and shows the current page in
+        /// filteredSoftware. Callers that change a filter set currentSoftwarePage to 1 first.
+        /// </summary>
+        private void ApplySoftwareFilter()
+        {
+            // SelectionChanged and TextChanged can be raised while the page is still loading,
+            // before these named elements exist.
+            if (SoftwareSearchBoxes.Any(b => b == null) || YearFilterCombo == null || PublisherFilterCombo == null
+                || SoftwareStatusBar == null || SoftwarePaginationText == null || SoftwareTotalApps == null) return;
+
+            // Index 0 is "All years" / "All publishers".
+            string? year = YearFilterCombo.SelectedIndex > 0 ? YearFilterCombo.SelectedItem as string : null;
+            string? publisher = PublisherFilterCombo.SelectedIndex > 0 ? PublisherFilterCombo.SelectedItem as string : null;
+            allFilteredSoftware = FilterSoftware(allSoftware, SoftwareSearchBoxes.Select(b => b.Text).ToArray(), year, publisher);
+
+            filteredSoftware.Clear();
+            int skip = (currentSoftwarePage - 1) * softwarePageSize;
+            foreach (SoftwareItem item in allFilteredSoftware.Skip(skip).Take(softwarePageSize))
+            {
+                // New rows take the column flags from the headers, so hidden columns stay hidden.
+                item.NameVis = HdrText0.Visibility;
+                item.VersionVis = HdrText1.Visibility;
+                item.ManVis = HdrText2.Visibility;
+                item.CompVis = HdrText3.Visibility;
+                item.LocVis = HdrText7.Visibility;
+                item.SrcVis = HdrText8.Visibility;
+                item.InstVis = HdrText9.Visibility;
+                item.UninstVis = HdrText10.Visibility;
+                item.StatVis = HdrText11.Visibility;
+                filteredSoftware.Add(item);
+            }
+
+            // Page 3 at size 25 with 60 matches shows "51 - 60 of 60".
+            int total = allFilteredSoftware.Count;
+            SoftwarePaginationText.Text = total == 0 ? "0 - 0 of 0" : $"{skip + 1} - {Math.Min(skip + softwarePageSize, total)} of {total}";
+            SoftwareTotalApps.Text = $"Total apps: {total}";
+            SoftwareStatusBar.Text = $"Loaded {total} applications.";
+        }
+
+        private void ColSearch_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            // Each keystroke restarts the timer, so the list is filtered once typing pauses.
+            if (_softwareFilterDebounceTimer == null)
+            {
+                _softwareFilterDebounceTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
+                _softwareFilterDebounceTimer.Tick += (s, args) =>
+                {
+                    _softwareFilterDebounceTimer.Stop();
+                    if (!_softwareFilterPending) return;
+                    _softwareFilterPending = false;
+                    currentSoftwarePage = 1;
+                    ApplySoftwareFilter();
+                };
+            }
+            _softwareFilterPending = true;
+            _softwareFilterDebounceTimer.Stop();
+            _softwareFilterDebounceTimer.Start();
+        }
+
+        private void YearFilter_Changed(object sender, SelectionChangedEventArgs e)
+        {
+            currentSoftwarePage = 1;
+            ApplySoftwareFilter();
+        }
+
+        private void PublisherFilter_Changed(object sender, SelectionChangedEventArgs e)
+        {
+            currentSoftwarePage = 1;
+            ApplySoftwareFilter();
+        }
+
+        private void ClearSoftwareFilters_Click(object sender, RoutedEventArgs e)
+        {
+            foreach (TextBox box in SoftwareSearchBoxes) box.Text = "";
+            if (YearFilterCombo.Items.Count > 0) YearFilterCombo.SelectedIndex = 0;
+            if (PublisherFilterCombo.Items.Count > 0) PublisherFilterCombo.SelectedIndex = 0;
+            currentSoftwarePage = 1;
+            ApplySoftwareFilter();
+        }
+
+        private void SoftwarePrevPage_Click(object sender, RoutedEventArgs e)
+        {
+            if (currentSoftwarePage > 1)
+            {
+                currentSoftwarePage--;
+                ApplySoftwareFilter();
+            }
+        }
+
+        private void SoftwareNextPage_Click(object sender, RoutedEventArgs e)
+        {
+            // Advances only when rows exist beyond this page.
+            if (currentSoftwarePage * softwarePageSize < allFilteredSoftware.Count)
+            {
+                currentSoftwarePage++;
+                ApplySoftwareFilter();
+            }
+        }
+
+        private void SoftwarePageSize_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (SoftwarePageSizeCombo?.SelectedItem is ComboBoxItem item && int.TryParse(item.Content?.ToString(), out int size))
+            {
+                softwarePageSize = size;
+                // Back to page 1, since the old page may lie past the end at the new size.
+                currentSoftwarePage = 1;
+                ApplySoftwareFilter();
+            }
+        }
+
+        private void ToggleSearchBox_Click(object sender, RoutedEventArgs e)
+        {
+            SearchBarPanel.Visibility = SearchBarPanel.Visibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
+            if (SearchBarPanel.Visibility == Visibility.Visible)
+            {
+                SearchName.Focus(FocusState.Programmatic);
+            }
+            else
+            {
+                // Hiding the panel clears the boxes, so no hidden criteria keep narrowing the list.
+                foreach (TextBox box in SoftwareSearchBoxes) box.Text = "";
+                currentSoftwarePage = 1;
+                ApplySoftwareFilter();
+            }
+        }
+
+        private void ToggleExportPanel_Click(object sender, RoutedEventArgs e)
+        {
+            ExportPanel.Visibility = ExportPanel.Visibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
+        }
+
+        /// <summary>
+        /// An MSI uninstall string (MsiExec with a {product code}, /I or /X) becomes a quiet removal,
+        /// MsiExec.exe /X{code} /qn /norestart. Any other uninstall string runs as given.
+        /// </summary>
+        private static string BuildUninstallCommand(string uninstallString)
+        {
+            var code = System.Text.RegularExpressions.Regex.Match(uninstallString, @"\{[0-9A-Fa-f-]{36}\}");
+            if (code.Success && uninstallString.Contains("MsiExec", StringComparison.OrdinalIgnoreCase))
+                return $"MsiExec.exe /X{code.Value} /qn /norestart";
+            return uninstallString;
+        }
+
+        private async void UninstallSoftware_Click(object sender, RoutedEventArgs e)
+        {
+            if (sender is not Button btn || btn.DataContext is not SoftwareItem item) return;
+
+            if (string.IsNullOrWhiteSpace(item.UninstallString))
+            {
+                SoftwareStatusBar.Text = $"'{item.Name}' has no uninstall command.";
+                return;
+            }
+
+            item.Status = "UNINSTALLING...";
+            RebindSoftwareList();
+            SoftwareStatusBar.Text = $"Uninstalling '{item.Name}'...";
+            await RunViaDataShell(BuildUninstallCommand(item.UninstallString));
+
+            item.Status = "COMPLETED";
+            RebindSoftwareList();
+            SoftwareStatusBar.Text = $"Uninstall of '{item.Name}' completed. Refreshing the list...";
+            // A background fetch keeps the row and its status on screen until the new list lands.
+            await LoadSoftware(true);
+        }
+
+        /// <summary>
+        /// SoftwareItem has no change notification, so rows show a new Status only after the list
+        /// rebuilds them.
+        /// </summary>
+        private void RebindSoftwareList()
+        {
+            var source = SoftwareListView.ItemsSource;
+            SoftwareListView.ItemsSource = null;
+            SoftwareListView.ItemsSource = source;
+        }
+
+        #endregion
+
         #region Task list
 
         /// <summary>
