@@ -36,7 +36,7 @@ public class ConnectionTests
     [Theory]
     [InlineData("pc01", "admin", false, "pc01", "admin")]
     [InlineData("pc01", "admin", true, "pc01.corp.local", "CORP\\admin")]
-    [InlineData("10.0.0.5", "CORP\\admin", true, "10.0.0.5", "CORP\\admin")]
+    [InlineData("pc02.corp.local", "CORP\\admin", true, "pc02.corp.local", "CORP\\admin")]
     public void Connect_target_builds_host_and_account(string computer, string user, bool isDomain, string host, string account)
     {
         var target = Reflect.Call<(string, string)>("BuildConnectTarget", computer, user, isDomain, "CORP", "corp.local");

@@ -21,7 +21,7 @@ public class ExportTests
     }
 
     [Fact]
-    public void Csv_HasHeaderAndQuotesCommasQuotesAndLineBreaks()
+    public void Csv_has_a_header_and_quotes_commas_quotes_and_line_breaks()
     {
         var path = Write("csv", new[] { new[] { "plain", "a, \"b\"" }, new[] { "two\nlines", "" } });
         try
@@ -32,7 +32,7 @@ public class ExportTests
     }
 
     [Fact]
-    public void Xlsx_ReadsBackHeaderAndCells()
+    public void Xlsx_reads_back_header_and_cells()
     {
         var path = Write("xlsx", new[] { new[] { "Spooler", "12,345 KB" } });
         try
@@ -49,7 +49,7 @@ public class ExportTests
     [Theory]
     [InlineData(1, 1)]
     [InlineData(60, 2)]
-    public void Pdf_GoesOnToANewPageWhenFull(int rowCount, int pages)
+    public void Pdf_goes_on_to_a_new_page_when_full(int rowCount, int pages)
     {
         var rows = Enumerable.Range(0, rowCount).Select(i => new[] { $"svc{i}", new string('x', 500) });
         var path = Write("pdf", rows);
@@ -62,7 +62,7 @@ public class ExportTests
     }
 
     [Fact]
-    public void UnknownFormat_Throws()
+    public void Unknown_format_throws()
     {
         Assert.Throws<ArgumentException>(() => Write("txt", Array.Empty<string[]>()));
     }

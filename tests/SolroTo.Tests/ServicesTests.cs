@@ -9,7 +9,7 @@ public class ServicesTests
     private static List<ServiceItem> Parse(string output) => Reflect.Call<List<ServiceItem>>("ParseServicesJson", output);
 
     [Fact]
-    public void ArrayGivesSortedItemsWithNullsAsEmpty()
+    public void Array_gives_sorted_items_with_nulls_as_empty()
     {
         var items = Parse("[{\"Name\":\"wuauserv\",\"DisplayName\":\"Windows Update\",\"Description\":null,\"State\":\"Stopped\",\"StartMode\":\"Manual\",\"StartName\":\"LocalSystem\"}," +
                           "{\"Name\":\"Spooler\",\"DisplayName\":\"Print Spooler\",\"Description\":\"Queues jobs\",\"State\":\"Running\",\"StartMode\":\"Auto\",\"StartName\":null}]");
@@ -22,7 +22,7 @@ public class ServicesTests
     [Theory]
     [InlineData("{\"Name\":\"Spooler\",\"DisplayName\":\"Print Spooler\",\"State\":\"Running\"}")]
     [InlineData("C:\\Windows\\system32>echo [begin]\n[{\"Name\":\"Spooler\",\"DisplayName\":\"Print Spooler\",\"State\":\"Running\"}]\r\nC:\\Windows\\system32>echo {end}")]
-    public void SingleObjectAndPromptLinesGiveOneItem(string output)
+    public void Single_object_and_prompt_lines_give_one_item(string output)
     {
         var s = Assert.Single(Parse(output));
         Assert.Equal(("Spooler", "Print Spooler", "Running", ""), (s.ServiceName, s.DisplayName, s.Status, s.Description));
@@ -31,5 +31,5 @@ public class ServicesTests
     [Theory]
     [InlineData("")]
     [InlineData("\nC:\\Windows\\system32>\n")]
-    public void NoJsonGivesEmptyList(string output) => Assert.Empty(Parse(output));
+    public void No_json_gives_an_empty_list(string output) => Assert.Empty(Parse(output));
 }

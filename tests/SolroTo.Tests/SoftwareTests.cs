@@ -7,7 +7,7 @@ namespace SolroTo.Tests;
 public class SoftwareTests
 {
     [Fact]
-    public void InventoryParser_ReadsBothHives_SkipsNamelessAndPromptLines()
+    public void Inventory_parser_reads_both_hives_and_skips_nameless_entries_and_prompt_lines()
     {
         string output = "C:\\Windows\\system32>powershell -Command \"... @{n='Hive';e={'64'}} ...\"\n" +
             "[{\"DisplayName\":\"Zip Tool\",\"DisplayVersion\":\"2.1\",\"Publisher\":\"Acme\",\"InstallLocation\":\"C:\\\\Zip\"," +
@@ -27,7 +27,7 @@ public class SoftwareTests
     }
 
     [Fact]
-    public void InventoryParser_OneObject_AndNoJson()
+    public void Inventory_parser_takes_one_object_and_no_json()
     {
         var one = Reflect.Call<List<SoftwareItem>>("ParseSoftwareInventory", "{\"DisplayName\":\"Solo\",\"Hive\":\"64\"}\n");
         Assert.Equal("Solo", Assert.Single(one).Name);
@@ -35,7 +35,7 @@ public class SoftwareTests
     }
 
     [Fact]
-    public void Filter_CombinesBoxesYearAndPublisher()
+    public void Filter_combines_boxes_year_and_publisher()
     {
         var items = new List<SoftwareItem>
         {
@@ -58,7 +58,7 @@ public class SoftwareTests
     [Theory]
     [InlineData("MsiExec.exe /I{1A2B3C4D-1111-2222-3333-444455556666}", "MsiExec.exe /X{1A2B3C4D-1111-2222-3333-444455556666} /qn /norestart")]
     [InlineData("\"C:\\Program Files\\Zip\\un.exe\" /S", "\"C:\\Program Files\\Zip\\un.exe\" /S")]
-    public void UninstallCommand_MsiBecomesQuietRemoval(string uninstall, string expected)
+    public void Uninstall_command_makes_msi_a_quiet_removal(string uninstall, string expected)
     {
         Assert.Equal(expected, Reflect.Call<string>("BuildUninstallCommand", uninstall));
     }

@@ -7,7 +7,7 @@ namespace SolroTo.Tests;
 public class TaskManagerTests
 {
     [Fact]
-    public void WmicPerfColumnsFoundByHeaderMergeIntoTasklistRows()
+    public void Wmic_perf_columns_found_by_header_merge_into_tasklist_rows()
     {
         const string wmic = "\r\nC:\\Windows\\system32>\r\n" +
             "Node,IDProcess,IOOtherBytesPersec,IOReadBytesPersec,IOWriteBytesPersec,Name,PercentProcessorTime,WorkingSetPrivate\r\n" +
