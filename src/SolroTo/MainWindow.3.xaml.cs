@@ -444,13 +444,14 @@ namespace SolroTo
 
         /// <summary>
         /// An MSI uninstall string (MsiExec with a {product code}, /I or /X) becomes a quiet removal,
-        /// MsiExec.exe /X{code} /qn /norestart. Any other uninstall string runs as given.
+        /// start "" /wait MsiExec.exe /X{code} /qn /norestart, so cmd waits for it. Any other
+        /// uninstall string runs as given.
         /// </summary>
         private static string BuildUninstallCommand(string uninstallString)
         {
             var code = System.Text.RegularExpressions.Regex.Match(uninstallString, @"\{[0-9A-Fa-f-]{36}\}");
             if (code.Success && uninstallString.Contains("MsiExec", StringComparison.OrdinalIgnoreCase))
-                return $"MsiExec.exe /X{code.Value} /qn /norestart";
+                return $"start \"\" /wait MsiExec.exe /X{code.Value} /qn /norestart";
             return uninstallString;
         }
 

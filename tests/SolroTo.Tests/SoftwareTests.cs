@@ -56,7 +56,7 @@ public class SoftwareTests
     }
 
     [Theory]
-    [InlineData("MsiExec.exe /I{1A2B3C4D-1111-2222-3333-444455556666}", "MsiExec.exe /X{1A2B3C4D-1111-2222-3333-444455556666} /qn /norestart")]
+    [InlineData("MsiExec.exe /I{1A2B3C4D-1111-2222-3333-444455556666}", "start \"\" /wait MsiExec.exe /X{1A2B3C4D-1111-2222-3333-444455556666} /qn /norestart")]
     [InlineData("\"C:\\Program Files\\Zip\\un.exe\" /S", "\"C:\\Program Files\\Zip\\un.exe\" /S")]
     public void Uninstall_command_makes_msi_a_quiet_removal(string uninstall, string expected)
     {
