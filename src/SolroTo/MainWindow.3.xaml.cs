@@ -1098,6 +1098,18 @@ namespace SolroTo
                 byte[] data = await httpClient.GetByteArrayAsync(_updateDownloadUrl);
                 await System.IO.File.WriteAllBytesAsync(msiPath, data);
 
+                // The installer runs only when its Authenticode signature is valid.
+                var signatureCheck = new System.Diagnostics.ProcessStartInfo("powershell",
+                    "-NoProfile -NonInteractive -Command \"if ((Get-AuthenticodeSignature -LiteralPath $env:SOLROTO_UPDATE_MSI).Status -ne 'Valid') { exit 1 }\"")
+                { UseShellExecute = false, CreateNoWindow = true };
+                signatureCheck.Environment["SOLROTO_UPDATE_MSI"] = msiPath;
+                using (var checker = System.Diagnostics.Process.Start(signatureCheck) ?? throw new InvalidOperationException("powershell did not start."))
+                {
+                    await checker.WaitForExitAsync();
+                    if (checker.ExitCode != 0)
+                        throw new InvalidOperationException("the installer's signature is not valid.");
+                }
+
                 UpdateDescText.Text = "Download complete! Launching installer...";
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
                 {
