@@ -191,7 +191,7 @@ namespace SolroTo
         /// <summary>
         /// The field keeps a reference to the main window for the app's lifetime.
         /// </summary>
-        private Window _window;
+        private MainWindow? _window;
         // Suppress Warning CS0169: The compiler emits a warning saying that this field is never used. This is because in some generated files Bindings are 
         // not used. We suppress the warning because the unused field could not have been foreseen by the CsWinRT source generators.
         #pragma warning disable 0169
