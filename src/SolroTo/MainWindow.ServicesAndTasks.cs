@@ -298,7 +298,7 @@ namespace SolroTo
                 ServicesStatusBar.Text = $"Starting '{svc.DisplayName}'...";
                 // The name sits in single quotes inside the double-quoted -Command, so it must go
                 // through EscapeServiceNameForPs. The list reloads whatever the command returned.
-                string result = await RunViaDataShell($"powershell -NoProfile -NonInteractive -ExecutionPolicy Bypass -Command \"Start-Service -Name '{EscapeServiceNameForPs(svc.ServiceName)}'\"");
+                await RunViaDataShell($"powershell -NoProfile -NonInteractive -ExecutionPolicy Bypass -Command \"Start-Service -Name '{EscapeServiceNameForPs(svc.ServiceName)}'\"");
                 LoadServices();
             }
         }
@@ -309,7 +309,7 @@ namespace SolroTo
             {
                 ServicesStatusBar.Text = $"Stopping '{svc.DisplayName}'...";
                 // -Force also stops services that depend on this one.
-                string result = await RunViaDataShell($"powershell -NoProfile -NonInteractive -ExecutionPolicy Bypass -Command \"Stop-Service -Name '{EscapeServiceNameForPs(svc.ServiceName)}' -Force\"");
+                await RunViaDataShell($"powershell -NoProfile -NonInteractive -ExecutionPolicy Bypass -Command \"Stop-Service -Name '{EscapeServiceNameForPs(svc.ServiceName)}' -Force\"");
                 LoadServices();
             }
         }
@@ -320,7 +320,7 @@ namespace SolroTo
             {
                 ServicesStatusBar.Text = $"Restarting '{svc.DisplayName}'...";
                 // -Force lets the restart go ahead when other services depend on this one.
-                string result = await RunViaDataShell($"powershell -NoProfile -NonInteractive -ExecutionPolicy Bypass -Command \"Restart-Service -Name '{EscapeServiceNameForPs(svc.ServiceName)}' -Force\"");
+                await RunViaDataShell($"powershell -NoProfile -NonInteractive -ExecutionPolicy Bypass -Command \"Restart-Service -Name '{EscapeServiceNameForPs(svc.ServiceName)}' -Force\"");
                 LoadServices();
             }
         }

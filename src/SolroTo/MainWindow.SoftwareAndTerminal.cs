@@ -852,13 +852,12 @@ namespace SolroTo
                     button.Resources["ButtonBorderBrushPointerOver"] = new SolidColorBrush(Colors.Transparent);
                     button.Resources["ButtonBorderBrushPressed"] = new SolidColorBrush(Colors.Transparent);
 
-                    var currentCmd = cmd;
                     button.Click += (s, args) =>
                     {
                         if (CommandInputBox != null)
                         {
                             CommandInputBox.IsEnabled = true;
-                            CommandInputBox.Text = currentCmd.Command;
+                            CommandInputBox.Text = cmd.Command;
                             TemplateCommandsFlyout?.Hide();
                             CommandInputBox.Focus(FocusState.Programmatic);
                             CommandInputBox.Select(CommandInputBox.Text.Length, 0);
