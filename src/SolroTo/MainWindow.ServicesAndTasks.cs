@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
 using System.Threading.Tasks;
 using Windows.Storage.Pickers;
 using WinRT.Interop;
@@ -172,11 +173,11 @@ namespace SolroTo
             int end = text.LastIndexOfAny(new[] { ']', '}' });
             if (start < 0 || end < start) return list;
 
-            using var doc = System.Text.Json.JsonDocument.Parse(text.Substring(start, end - start + 1));
+            using var doc = JsonDocument.Parse(text.Substring(start, end - start + 1));
             var root = doc.RootElement;
-            var rows = root.ValueKind == System.Text.Json.JsonValueKind.Array ? root.EnumerateArray().ToArray() : new[] { root };
-            static string Get(System.Text.Json.JsonElement e, string name) =>
-                e.TryGetProperty(name, out var v) && v.ValueKind != System.Text.Json.JsonValueKind.Null ? v.ToString() : "";
+            var rows = root.ValueKind == JsonValueKind.Array ? root.EnumerateArray().ToArray() : new[] { root };
+            static string Get(JsonElement e, string name) =>
+                e.TryGetProperty(name, out var v) && v.ValueKind != JsonValueKind.Null ? v.ToString() : "";
             foreach (var row in rows)
             {
                 list.Add(new ServiceItem

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
+using System.Text.Json;
 using System.Threading.Tasks;
 using Microsoft.UI;
 using Microsoft.UI.Input;
@@ -213,7 +216,7 @@ namespace SolroTo
         /// Refills a filter combo with its "All" entry and the values, keeping the chosen value
         /// when it is still listed.
         /// </summary>
-        private static void FillFilterCombo(ComboBox combo, string all, System.Collections.Generic.IEnumerable<string> values)
+        private static void FillFilterCombo(ComboBox combo, string all, IEnumerable<string> values)
         {
             string? chosen = combo.SelectedIndex > 0 ? combo.SelectedItem as string : null;
             combo.Items.Clear();
@@ -229,7 +232,7 @@ namespace SolroTo
         /// and null values become "". InstallDate 20240131 gives InstalledOn 2024-01-31; any other
         /// date is kept as given. Returns null when the text holds no readable JSON.
         /// </summary>
-        private static System.Collections.Generic.List<SoftwareItem>? ParseSoftwareInventory(string output)
+        private static List<SoftwareItem>? ParseSoftwareInventory(string output)
         {
             string json = string.Join("\n", (output ?? "").Split('\n')
                 .Where(l => !PromptLineRegex.IsMatch(l))
@@ -239,12 +242,12 @@ namespace SolroTo
 
             try
             {
-                using var doc = System.Text.Json.JsonDocument.Parse(json.Substring(0, end + 1));
+                using var doc = JsonDocument.Parse(json.Substring(0, end + 1));
                 var root = doc.RootElement;
-                var entries = root.ValueKind == System.Text.Json.JsonValueKind.Array ? root.EnumerateArray().ToArray() : new[] { root };
+                var entries = root.ValueKind == JsonValueKind.Array ? root.EnumerateArray().ToArray() : new[] { root };
 
                 var items = entries
-                    .Where(e => e.ValueKind == System.Text.Json.JsonValueKind.Object && Text(e, "DisplayName").Trim() != "")
+                    .Where(e => e.ValueKind == JsonValueKind.Object && Text(e, "DisplayName").Trim() != "")
                     .Select(e =>
                     {
                         string date = Text(e, "InstallDate");
@@ -258,9 +261,9 @@ namespace SolroTo
                             InstalledLocation = Text(e, "InstallLocation"),
                             Source = Text(e, "InstallSource"),
                             InstallDate = date,
-                            InstalledOn = DateTime.TryParseExact(date, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture,
-                                System.Globalization.DateTimeStyles.None, out DateTime d)
-                                ? d.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : date,
+                            InstalledOn = DateTime.TryParseExact(date, "yyyyMMdd", CultureInfo.InvariantCulture,
+                                DateTimeStyles.None, out DateTime d)
+                                ? d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : date,
                             EstimatedSizeKB = sizeKB,
                             UninstallString = Text(e, "UninstallString")
                         };
@@ -270,21 +273,21 @@ namespace SolroTo
                 for (int i = 0; i < items.Count; i++) items[i].Index = (i + 1).ToString();
                 return items;
             }
-            catch (System.Text.Json.JsonException)
+            catch (JsonException)
             {
                 return null;
             }
 
             // Strings as given, numbers as written, null or missing as "".
-            static string Text(System.Text.Json.JsonElement e, string name) =>
-                !e.TryGetProperty(name, out var v) || v.ValueKind == System.Text.Json.JsonValueKind.Null ? ""
-                : v.ValueKind == System.Text.Json.JsonValueKind.String ? v.GetString() ?? "" : v.GetRawText();
+            static string Text(JsonElement e, string name) =>
+                !e.TryGetProperty(name, out var v) || v.ValueKind == JsonValueKind.Null ? ""
+                : v.ValueKind == JsonValueKind.String ? v.GetString() ?? "" : v.GetRawText();
         }
 
         /// <summary>The year of a yyyy-MM-dd InstalledOn, or "" for any other date.</summary>
         private static string SoftwareInstallYear(string installedOn) =>
-            DateTime.TryParseExact(installedOn, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture,
-                System.Globalization.DateTimeStyles.None, out DateTime d) ? d.Year.ToString() : "";
+            DateTime.TryParseExact(installedOn, "yyyy-MM-dd", CultureInfo.InvariantCulture,
+                DateTimeStyles.None, out DateTime d) ? d.Year.ToString() : "";
 
         /// <summary>
         /// texts are the nine box texts in SoftwareSearchBoxes order (name, version, manufacturer,
@@ -293,8 +296,8 @@ namespace SolroTo
         /// must equal the InstalledOn year and a publisher the whole manufacturer, ignoring case;
         /// null or "" for either lets everything through.
         /// </summary>
-        private static System.Collections.Generic.List<SoftwareItem> FilterSoftware(
-            System.Collections.Generic.IEnumerable<SoftwareItem> items, string[] texts, string? year, string? publisher)
+        private static List<SoftwareItem> FilterSoftware(
+            IEnumerable<SoftwareItem> items, string[] texts, string? year, string? publisher)
         {
             return items.Where(s =>
             {
@@ -963,9 +966,9 @@ namespace SolroTo
         /// no session name, so its ID comes straight after the user name. The header, prompt
         /// lines and anything without a numeric ID in its place are skipped.
         /// </summary>
-        private static System.Collections.Generic.List<(string UserName, string SessionName, string Id, string State, bool Current)> ParseQueryUserOutput(string output)
+        private static List<(string UserName, string SessionName, string Id, string State, bool Current)> ParseQueryUserOutput(string output)
         {
-            var users = new System.Collections.Generic.List<(string UserName, string SessionName, string Id, string State, bool Current)>();
+            var users = new List<(string UserName, string SessionName, string Id, string State, bool Current)>();
             foreach (string rawLine in (output ?? "").Split('\n'))
             {
                 if (string.IsNullOrWhiteSpace(rawLine) || PromptLineRegex.IsMatch(rawLine))
