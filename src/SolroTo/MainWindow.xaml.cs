@@ -5,7 +5,6 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Animation;
 using Microsoft.UI.Xaml.Navigation;
-using RelativePanel = Microsoft.UI.Xaml.Controls.RelativePanel;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -68,9 +67,6 @@ public sealed partial class MainWindow : Window
     /// <summary>Timer that flushes accumulated CMD output.</summary>
     private DispatcherTimer? flushTimer;
 
-    /// <summary>Tracks whether the inline search filter panel is visible on the Services page.</summary>
-    private bool _searchBarOpen = false;
-
     /// <summary>
     /// WMIC command for per-process performance data across the entire device.
     /// </summary>
@@ -79,7 +75,7 @@ public sealed partial class MainWindow : Window
         "\"Name!='_Total' and Name!='Idle'\" " +
         "get Name,IDProcess,PercentProcessorTime,WorkingSetPrivate,IOReadBytesPersec,IOWriteBytesPersec,IOOtherBytesPersec /format:csv";
 
-    /// <summary>Tracks whether the inline task search panel is visible on the Task Manager page.</summary>
+    /// <summary>True while a task filter box holds text, so the task list pages over filteredTaskResults.</summary>
     private bool isTaskSearchActive = false;
 
     // ── Auto-update ──
